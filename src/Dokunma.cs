@@ -137,6 +137,32 @@ public partial class Dokunma : UnityEngine.MonoBehaviour
 			public KutucolliderSayici()
 			{
 			}
+			
+			/// <summary>
+			/// Switches the box colliders off while the sent number flies (0.36 s, the life SmoothFollow
+			/// gives it), then on again.
+			/// </summary>
+			public override bool MoveNext()
+			{
+				if (_state == 1)
+				{
+					for (sira = 0; sira < kutuobjeler.Length; sira++)
+					{
+					    kutuobjeler[sira].collider.enabled = true;
+					}
+					_state = 2;
+				}
+				if (_state != 0)
+				{
+					return false;
+				}
+				kutuobjeler = UnityEngine.GameObject.FindGameObjectsWithTag("kutuoyun");
+				for (sira = 0; sira < kutuobjeler.Length; sira++)
+				{
+				    kutuobjeler[sira].collider.enabled = false;
+				}
+				return Yield(1, new UnityEngine.WaitForSeconds(0.36f));
+			}
 		}
 	}
 }
