@@ -103,6 +103,125 @@ public partial class Dokunma : UnityEngine.MonoBehaviour
 		kutuboyut = kutuobje1.transform.localScale;
 	}
 	
+	/// <summary>
+	/// A tap on Play starts a round while the clock stands; a tap on a box while the round runs sends it
+	/// the centre number. A tap on anything else, or at another time, does nothing.
+	/// </summary>
+	public virtual void Update()
+	{
+		if (UnityEngine.Input.GetMouseButtonDown(0))
+		{
+			UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
+			if (UnityEngine.Physics.Raycast(ray, out hit))
+			{
+				Sayilaritut sayilar = (Sayilaritut)(object)genelkodlar.GetComponent(typeof(Sayilaritut));
+				Zamansayac zamansayac = (Zamansayac)(object)genelkodlar.GetComponent(typeof(Zamansayac));
+				Oyunkontrol oyunkontrol = (Oyunkontrol)(object)genelkodlar.GetComponent(typeof(Oyunkontrol));
+				if (hit.transform.gameObject == play && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(zamansayac.saniye, true))
+				{
+					// A lost round enlarged a box and a won one hid the centre's sprite: both come back.
+					oyunkontrol.oyundurum = 0;
+					kutuobje1.transform.localScale = kutuboyut;
+					kutuobje2.transform.localScale = kutuboyut;
+					kutuobje3.transform.localScale = kutuboyut;
+					kutuobje4.transform.localScale = kutuboyut;
+					kutuobje5.transform.localScale = kutuboyut;
+					kutuobje6.transform.localScale = kutuboyut;
+					kutuobje7.transform.localScale = kutuboyut;
+					kutuobje8.transform.localScale = kutuboyut;
+					((UnityEngine.SpriteRenderer)(object)ortaobje.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).enabled = true;
+					sayilar.yenidenyukle = true;
+					((Renkleriayarla)(object)genelkodlar.GetComponent(typeof(Renkleriayarla))).renkyenile = true;
+					((Saniyeayarla)(object)genelkodlar.GetComponent(typeof(Saniyeayarla))).saniyeayarla = true;
+					zamansayac.tek = 1;
+					zamansayac.saniye = true;
+					((Animasyonayarla)(object)genelkodlar.GetComponent(typeof(Animasyonayarla))).anisec = true;
+					((Oyunmuzikarka)(object)sesarka.GetComponent(typeof(Oyunmuzikarka))).arkamuzikgamekont = true;
+					((Oyunmuzik)(object)ses.GetComponent(typeof(Oyunmuzik))).butonkont = true;
+				}
+				else
+				{
+					if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(zamansayac.saniye, true) && oyunkontrol.oyundurum == 0)
+					{
+						// Stays -1 unless a box was hit: a box never holds less than 0.
+						int kutudeger = -1;
+						if (hit.transform.gameObject == kutuobje1)
+						{
+							sayilar.kutu1 += sayilar.orta;
+							ortagonderobjesi1 = ortagonder(1, sayilar.orta);
+							kutudeger = sayilar.kutu1;
+						}
+						else if (hit.transform.gameObject == kutuobje2)
+						{
+							sayilar.kutu2 += sayilar.orta;
+							ortagonderobjesi2 = ortagonder(2, sayilar.orta);
+							kutudeger = sayilar.kutu2;
+						}
+						else if (hit.transform.gameObject == kutuobje3)
+						{
+							sayilar.kutu3 += sayilar.orta;
+							ortagonderobjesi3 = ortagonder(3, sayilar.orta);
+							kutudeger = sayilar.kutu3;
+						}
+						else if (hit.transform.gameObject == kutuobje4)
+						{
+							sayilar.kutu4 += sayilar.orta;
+							ortagonderobjesi4 = ortagonder(4, sayilar.orta);
+							kutudeger = sayilar.kutu4;
+						}
+						else if (hit.transform.gameObject == kutuobje5)
+						{
+							sayilar.kutu5 += sayilar.orta;
+							ortagonderobjesi5 = ortagonder(5, sayilar.orta);
+							kutudeger = sayilar.kutu5;
+						}
+						else if (hit.transform.gameObject == kutuobje6)
+						{
+							sayilar.kutu6 += sayilar.orta;
+							ortagonderobjesi6 = ortagonder(6, sayilar.orta);
+							kutudeger = sayilar.kutu6;
+						}
+						else if (hit.transform.gameObject == kutuobje7)
+						{
+							sayilar.kutu7 += sayilar.orta;
+							ortagonderobjesi7 = ortagonder(7, sayilar.orta);
+							kutudeger = sayilar.kutu7;
+						}
+						else if (hit.transform.gameObject == kutuobje8)
+						{
+							sayilar.kutu8 += sayilar.orta;
+							ortagonderobjesi8 = ortagonder(8, sayilar.orta);
+							kutudeger = sayilar.kutu8;
+						}
+						if (kutudeger >= 0)
+						{
+							((Oyunmuzik)(object)ses.GetComponent(typeof(Oyunmuzik))).kututikkont = true;
+							sayilar.ortasayidegis = true;
+							if (kutudeger > UnityEngine.PlayerPrefs.GetInt("level", 1))
+							{
+								oyunkontrol.oyundurum = 2;
+							}
+							// The boxes take no tap until the sent number has landed.
+							StartCoroutine_Auto(Kutucollider());
+						}
+					}
+				}
+			}
+		}
+	}
+	
+	/// <summary>
+	/// Sends the number from the centre to box objesec; SmoothFollow writes the box's new value when it
+	/// lands.
+	/// </summary>
+	public virtual UnityEngine.GameObject ortagonder(int objesec, int sayi)
+	{
+		UnityEngine.GameObject gonderilen = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ortagond, ortaobje.transform.position, ortaobje.transform.rotation);
+		((UnityEngine.TextMesh)(object)gonderilen.GetComponent(typeof(UnityEngine.TextMesh))).text = sayi.ToString();
+		((SmoothFollow)(object)gonderilen.GetComponent(typeof(SmoothFollow))).objesec = objesec;
+		return gonderilen;
+	}
+	
 	public virtual IEnumerator Kutucollider()
 	{
 		// Each call builds a fresh generator, so every coroutine run starts with its own state.
