@@ -71,6 +71,44 @@ public class Oyunkontrol : UnityEngine.MonoBehaviour
 		butonlar = UnityEngine.GameObject.Find("Butonlar");
 	}
 	
+	/// <summary>
+	/// Answers the end of a round once: 1 won, 2 lost, 3 time up; then 4, the round is over and handled.
+	/// </summary>
+	public virtual void Update()
+	{
+		if (oyundurum == 1)
+		{
+			((Zamansayac)(object)genelkodlar.GetComponent(typeof(Zamansayac))).saniye = false;
+			UnityEngine.Camera.main.camera.backgroundColor = renkkazanmakamera;
+			StartCoroutine_Auto(kazandinses());
+			((Yaziboyut)(object)genelkodlar.GetComponent(typeof(Yaziboyut))).boyutdegis = true;
+		}
+		else
+		{
+			if (oyundurum == 2)
+			{
+				((Zamansayac)(object)genelkodlar.GetComponent(typeof(Zamansayac))).saniye = false;
+				UnityEngine.Camera.main.camera.backgroundColor = renkyanmakamera;
+				kaybettinses();
+			}
+			else
+			{
+				// Zamansayac has stopped the clock itself.
+				if (oyundurum == 3)
+				{
+					UnityEngine.Camera.main.camera.backgroundColor = renkyanmakamera;
+					zamandolduses();
+				}
+			}
+		}
+		if (oyundurum == 1 || oyundurum == 2 || oyundurum == 3)
+		{
+			((Animasyonayarla)(object)genelkodlar.GetComponent(typeof(Animasyonayarla))).anibitir = true;
+			StartCoroutine_Auto(levelyaziyenile());
+			oyundurum = 4;
+		}
+	}
+	
 	public virtual IEnumerator levelyaziyenile()
 	{
 		// Waits 1.24 seconds before refreshing the level text.
