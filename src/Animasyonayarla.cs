@@ -43,8 +43,8 @@ public class Animasyonayarla : UnityEngine.MonoBehaviour
 		script2 = "Kesikdonme";
 		script3 = "Hizlanyavasla";
 		script4 = "Tersduz";
-		script5 = "Hizlanyavasla";
-		script6 = "Tersduz";
+		script5 = "Hizlanyavaslauzun";
+		script6 = "Tersduzuzun";
 		scriptler = new string[6];
 		scriptler[0] = script1;
 		scriptler[1] = script2;
@@ -76,7 +76,7 @@ public class Animasyonayarla : UnityEngine.MonoBehaviour
 			else
 			{
 				    // Each five-level band adds one fixed pattern, e.g. level 17 gets
-				    // Hizlanyavasla; levels 25 to 34 reuse patterns from the previous bands.
+				    // Hizlanyavasla; levels 25 to 34 get the long-cycle patterns.
 				    if (level >= 5 && level < 10)
 				    {
 				    kutular.gameObject.AddComponent(script1);
@@ -117,8 +117,7 @@ public class Animasyonayarla : UnityEngine.MonoBehaviour
 				                            {
 				                                // From level 35 a random entry is taken; the integer
 				                                // upper bound is exclusive, so all six indices 0 to
-				                                // 5 can come up, with two names appearing twice and
-				                                // thus weighted double.
+				                                // 5 can come up, each name equally often.
 				                                int a = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(scriptler));
 				                                kutular.gameObject.AddComponent(scriptler[a]);
 				                            }
@@ -133,8 +132,7 @@ public class Animasyonayarla : UnityEngine.MonoBehaviour
 		}
 		if (RuntimeServices.EqualityOperator(anibitir, true))
 		{
-			// Removes one component per listed name; duplicated names make a second Destroy call
-			// on the same name, and a missing component just yields null.
+			// Removes one component per listed name; a missing component just yields null.
 			for (int x = 0; x < UnityScript.Lang.Extensions.get_length(scriptler); x++)
 			{
 			    UnityEngine.Object.Destroy(kutular.gameObject.GetComponent(scriptler[x]));
