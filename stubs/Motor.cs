@@ -55,8 +55,6 @@ namespace UnityEngine
 	{
 		public string tag = "Untagged";
 
-		internal bool aktif = true;
-
 		internal List<Component> bilesenler = new List<Component>();
 
 		public GameObject(string name)
@@ -75,12 +73,7 @@ namespace UnityEngine
 
 		public bool activeInHierarchy
 		{
-			get { return aktif && Motor.nesneler.Contains(this) && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
-		}
-
-		public void SetActive(bool value)
-		{
-			aktif = value;
+			get { return Motor.nesneler.Contains(this) && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
 
 		public Component AddComponent(Type componentType)
@@ -161,11 +154,6 @@ namespace UnityEngine
 		public Animation animation { get { return go.animation; } }
 		public Collider collider { get { return go.collider; } }
 
-		public Component GetComponent(Type type)
-		{
-			return go.GetComponent(type);
-		}
-
 		public T GetComponent<T>() where T : Component
 		{
 			return go.GetComponent<T>();
@@ -204,11 +192,7 @@ namespace UnityEngine
 		internal bool bitti;
 	}
 
-	public class YieldInstruction
-	{
-	}
-
-	public sealed class WaitForSeconds : YieldInstruction
+	public sealed class WaitForSeconds
 	{
 		internal float saniye;
 
@@ -349,7 +333,7 @@ namespace UnityEngine
 
 		internal static GameObject Kopyala(GameObject asil, Transform ebeveyn)
 		{
-			GameObject kopya = new GameObject(asil.name) { tag = asil.tag, aktif = asil.aktif };
+			GameObject kopya = new GameObject(asil.name) { tag = asil.tag };
 			kopya.transform.parent = ebeveyn;
 			kopya.transform.localPosition = asil.transform.localPosition;
 			kopya.transform.localRotation = asil.transform.localRotation;
