@@ -25,11 +25,6 @@ public static class Sahne
 		return g;
 	}
 
-	static T Al<T>(GameObject g) where T : Component
-	{
-		return g.GetComponent<T>();
-	}
-
 	static void Sprite(GameObject ebeveyn)
 	{
 		GameObject kare = Nesne(ebeveyn.name + "Kare", null, Vector3.zero, 1, typeof(SpriteRenderer));
@@ -54,13 +49,13 @@ public static class Sahne
 			Sprite(kutu);
 		}
 		Sprite(Nesne("Orta", null, Vector3.zero, 0.1f, typeof(TextMesh)));
-		Al<TextMesh>(Nesne("Level", null, new Vector3(0, 0.8f, 0), 1, typeof(TextMesh))).fontSize = 90;
+		Nesne("Level", null, new Vector3(0, 0.8f, 0), 1, typeof(TextMesh)).GetComponent<TextMesh>().fontSize = 90;
 		Nesne("Kutulevel", "kutular", new Vector3(0.6f, 0.8f, 0), 1, typeof(TextMesh));
 		Nesne("Sure", null, new Vector3(-0.6f, 0.8f, 0), 1, typeof(TextMesh));
 		Nesne("complete", null, Vector3.zero, 1, typeof(Animation));
 		Nesne("Play", null, new Vector3(0, -1, 0), 0.3f, typeof(Collider));
 		Nesne("Butonlar", null, Vector3.zero, 1);
-		Oyunmuzik muzik = Al<Oyunmuzik>(Nesne("Muzik", "muzik", Vector3.zero, 1, typeof(AudioSource), typeof(Oyunmuzik)));
+		Oyunmuzik muzik = Nesne("Muzik", "muzik", Vector3.zero, 1, typeof(AudioSource), typeof(Oyunmuzik)).GetComponent<Oyunmuzik>();
 		muzik.sayidegis = new AudioClip("sayidegis");
 		muzik.kututik = new AudioClip("kututik");
 		muzik.kaybettin = new AudioClip("kaybettin");
@@ -68,7 +63,7 @@ public static class Sahne
 		muzik.sesbuton = new AudioClip("sesbuton");
 		muzik.saniyetikses = new AudioClip("saniyetikses");
 		muzik.zamandoldu = new AudioClip("zamandoldu");
-		Oyunmuzikarka arka = Al<Oyunmuzikarka>(Nesne("Muzikarka", "muzikarka", Vector3.zero, 1, typeof(AudioSource), typeof(Oyunmuzikarka)));
+		Oyunmuzikarka arka = Nesne("Muzikarka", "muzikarka", Vector3.zero, 1, typeof(AudioSource), typeof(Oyunmuzikarka)).GetComponent<Oyunmuzikarka>();
 		arka.muzikgame = new AudioClip("muzikgame");
 		arka.muzikgame2 = new AudioClip("muzikgame2");
 		arka.muzikgame3 = new AudioClip("muzikgame3");
@@ -78,7 +73,7 @@ public static class Sahne
 		Nesne("Muzikkapali", null, new Vector3(0.5f, 1.5f, 0), 0.3f, typeof(Collider), typeof(SpriteRenderer));
 		GameObject gonder = Nesne("Ortagonder", null, Vector3.zero, 0.1f, typeof(TextMesh), typeof(SmoothFollow));
 		Motor.Kalip(gonder);
-		Al<Dokunma>(genel).ortagond = gonder;
+		genel.GetComponent<Dokunma>().ortagond = gonder;
 	}
 
 	public static void Bekle(float saniye)
