@@ -96,7 +96,7 @@ public static class Sahne
 		Motor.Kare(KareSuresi);
 	}
 
-	static string Yazi(string ad)
+	public static string Yazi(string ad)
 	{
 		return GameObject.Find(ad).GetComponent<TextMesh>().text;
 	}

@@ -13,7 +13,7 @@ public class DokunmaTestleri
 		Assert.Contains("[ses] sesbuton", cikti);
 		Assert.Equal(true, Ortak.Kod<Zamansayac>().saniye);
 		Assert.InRange(Ortak.Kod<Zamansayac>().sn, 9.9f, 10.1f);
-		Assert.Equal(Ortak.Kod<Zamansayac>().sn.ToString("00.00"), Ortak.Yazi("Sure"));
+		Assert.Equal(Ortak.Kod<Zamansayac>().sn.ToString("00.00"), Sahne.Yazi("Sure"));
 		Assert.True(GameObject.Find("Kutularoyun").GetComponent<Sabit>());
 	}
 
@@ -35,10 +35,10 @@ public class DokunmaTestleri
 		cikti = Ortak.Cikti(() => Sahne.Bekle(0.4f));
 		Assert.Contains("[ses] sayidegis", cikti);
 		Assert.False(gonderilen);
-		Assert.Equal("7", Ortak.Yazi("Kutu" + (sira + 1)));
+		Assert.Equal("7", Sahne.Yazi("Kutu" + (sira + 1)));
 		SpriteRenderer kare = (SpriteRenderer)GameObject.Find("Kutu" + (sira + 1)).GetComponentInChildren(typeof(SpriteRenderer));
 		Assert.Equal("4,0,51", ((Color32)kare.color).ToString());
-		Assert.Contains(int.Parse(Ortak.Yazi("Orta")), Ortak.Kutular().Select(k => 7 - k).Where(a => a > 0));
+		Assert.Contains(int.Parse(Sahne.Yazi("Orta")), Ortak.Kutular().Select(k => 7 - k).Where(a => a > 0));
 	}
 
 	[Fact]

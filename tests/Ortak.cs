@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using UnityEngine;
 
-// Starts the host's scene with a saved level, and reads what the scripts show.
+// Starts the host's scene with a saved level, and reads what the scripts hold and print.
 static class Ortak
 {
 	public static void Basla(int level)
@@ -15,11 +15,6 @@ static class Ortak
 	public static T Kod<T>() where T : Component
 	{
 		return GameObject.Find("Genelkodlar").GetComponent<T>();
-	}
-
-	public static string Yazi(string ad)
-	{
-		return GameObject.Find(ad).GetComponent<TextMesh>().text;
 	}
 
 	public static int[] Kutular()

@@ -39,7 +39,7 @@ public class OyunkontrolTestleri
 		Assert.Equal(2, PlayerPrefs.GetInt("level", 1));
 		Sahne.Bekle(1.24f);
 		Assert.Equal("255,229,198", Kamera());
-		Assert.Equal("2", Ortak.Yazi("Level"));
+		Assert.Equal("2", Sahne.Yazi("Level"));
 		Sahne.Dokun("Play");
 		Sahne.Bekle(0.1f);
 		Assert.All(Ortak.Kutular(), k => Assert.InRange(k, 0, 1));
@@ -60,7 +60,7 @@ public class OyunkontrolTestleri
 		cikti = Ortak.Cikti(() => Sahne.Bekle(6));
 		Assert.Equal(4, Regex.Matches(cikti, "saniyetikses").Count);
 		Assert.Contains("[ses] zamandoldu", cikti);
-		Assert.Equal("00.00", Ortak.Yazi("Sure"));
+		Assert.Equal("00.00", Sahne.Yazi("Sure"));
 		Assert.Equal("253,75,75", Kamera());
 		Assert.Equal(4, Ortak.Kod<Oyunkontrol>().oyundurum);
 	}
