@@ -114,9 +114,9 @@ public partial class Dokunma : UnityEngine.MonoBehaviour
 			UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
 			if (UnityEngine.Physics.Raycast(ray, out hit))
 			{
-				Sayilaritut sayilar = (Sayilaritut)(object)genelkodlar.GetComponent(typeof(Sayilaritut));
-				Zamansayac zamansayac = (Zamansayac)(object)genelkodlar.GetComponent(typeof(Zamansayac));
-				Oyunkontrol oyunkontrol = (Oyunkontrol)(object)genelkodlar.GetComponent(typeof(Oyunkontrol));
+				Sayilaritut sayilar = (Sayilaritut)genelkodlar.GetComponent(typeof(Sayilaritut));
+				Zamansayac zamansayac = (Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac));
+				Oyunkontrol oyunkontrol = (Oyunkontrol)genelkodlar.GetComponent(typeof(Oyunkontrol));
 				if (hit.transform.gameObject == play && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(zamansayac.saniye, true))
 				{
 					// A lost round enlarged a box and a won one hid the centre's sprite: both come back.
@@ -129,15 +129,15 @@ public partial class Dokunma : UnityEngine.MonoBehaviour
 					kutuobje6.transform.localScale = kutuboyut;
 					kutuobje7.transform.localScale = kutuboyut;
 					kutuobje8.transform.localScale = kutuboyut;
-					((UnityEngine.SpriteRenderer)(object)ortaobje.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).enabled = true;
+					((UnityEngine.SpriteRenderer)ortaobje.GetComponentInChildren(typeof(UnityEngine.SpriteRenderer))).enabled = true;
 					sayilar.yenidenyukle = true;
-					((Renkleriayarla)(object)genelkodlar.GetComponent(typeof(Renkleriayarla))).renkyenile = true;
-					((Saniyeayarla)(object)genelkodlar.GetComponent(typeof(Saniyeayarla))).saniyeayarla = true;
+					((Renkleriayarla)genelkodlar.GetComponent(typeof(Renkleriayarla))).renkyenile = true;
+					((Saniyeayarla)genelkodlar.GetComponent(typeof(Saniyeayarla))).saniyeayarla = true;
 					zamansayac.tek = 1;
 					zamansayac.saniye = true;
-					((Animasyonayarla)(object)genelkodlar.GetComponent(typeof(Animasyonayarla))).anisec = true;
-					((Oyunmuzikarka)(object)sesarka.GetComponent(typeof(Oyunmuzikarka))).arkamuzikgamekont = true;
-					((Oyunmuzik)(object)ses.GetComponent(typeof(Oyunmuzik))).butonkont = true;
+					((Animasyonayarla)genelkodlar.GetComponent(typeof(Animasyonayarla))).anisec = true;
+					((Oyunmuzikarka)sesarka.GetComponent(typeof(Oyunmuzikarka))).arkamuzikgamekont = true;
+					((Oyunmuzik)ses.GetComponent(typeof(Oyunmuzik))).butonkont = true;
 				}
 				else
 				{
@@ -195,7 +195,7 @@ public partial class Dokunma : UnityEngine.MonoBehaviour
 						}
 						if (kutudeger >= 0)
 						{
-							((Oyunmuzik)(object)ses.GetComponent(typeof(Oyunmuzik))).kututikkont = true;
+							((Oyunmuzik)ses.GetComponent(typeof(Oyunmuzik))).kututikkont = true;
 							sayilar.ortasayidegis = true;
 							if (kutudeger > UnityEngine.PlayerPrefs.GetInt("level", 1))
 							{
@@ -217,8 +217,8 @@ public partial class Dokunma : UnityEngine.MonoBehaviour
 	public virtual UnityEngine.GameObject ortagonder(int objesec, int sayi)
 	{
 		UnityEngine.GameObject gonderilen = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(ortagond, ortaobje.transform.position, ortaobje.transform.rotation);
-		((UnityEngine.TextMesh)(object)gonderilen.GetComponent(typeof(UnityEngine.TextMesh))).text = sayi.ToString();
-		((SmoothFollow)(object)gonderilen.GetComponent(typeof(SmoothFollow))).objesec = objesec;
+		((UnityEngine.TextMesh)gonderilen.GetComponent(typeof(UnityEngine.TextMesh))).text = sayi.ToString();
+		((SmoothFollow)gonderilen.GetComponent(typeof(SmoothFollow))).objesec = objesec;
 		return gonderilen;
 	}
 	

@@ -79,10 +79,10 @@ public class Menuses : UnityEngine.MonoBehaviour
 						}
 					}
 					UnityEngine.PlayerPrefs.SetInt("muziksec", muziksec);
-					((Oyunmuzik)(object)ses.GetComponent(typeof(Oyunmuzik))).butonkont = true;
+					((Oyunmuzik)ses.GetComponent(typeof(Oyunmuzik))).butonkont = true;
 					// Both at once: Oyunmuzikarka stops the track, then plays the new choice.
-					((Oyunmuzikarka)(object)sesarka.GetComponent(typeof(Oyunmuzikarka))).arkamuzikkapat = true;
-					((Oyunmuzikarka)(object)sesarka.GetComponent(typeof(Oyunmuzikarka))).arkamuzikgamekont = true;
+					((Oyunmuzikarka)sesarka.GetComponent(typeof(Oyunmuzikarka))).arkamuzikkapat = true;
+					((Oyunmuzikarka)sesarka.GetComponent(typeof(Oyunmuzikarka))).arkamuzikgamekont = true;
 					butonrenk();
 				}
 			}
@@ -91,9 +91,9 @@ public class Menuses : UnityEngine.MonoBehaviour
 	
 	public virtual void butonrenk()
 	{
-		((UnityEngine.SpriteRenderer)(object)muziksecobje.GetComponent(typeof(UnityEngine.SpriteRenderer))).color = muziksec < 5 ? renk1 : renk2;
-		((UnityEngine.SpriteRenderer)(object)muzikrastgeleobje.GetComponent(typeof(UnityEngine.SpriteRenderer))).color = muziksec == 5 ? renk1 : renk2;
-		((UnityEngine.SpriteRenderer)(object)muzikkapaliobje.GetComponent(typeof(UnityEngine.SpriteRenderer))).color = muziksec == 6 ? renk1 : renk2;
+		((UnityEngine.SpriteRenderer)muziksecobje.GetComponent(typeof(UnityEngine.SpriteRenderer))).color = muziksec < 5 ? renk1 : renk2;
+		((UnityEngine.SpriteRenderer)muzikrastgeleobje.GetComponent(typeof(UnityEngine.SpriteRenderer))).color = muziksec == 5 ? renk1 : renk2;
+		((UnityEngine.SpriteRenderer)muzikkapaliobje.GetComponent(typeof(UnityEngine.SpriteRenderer))).color = muziksec == 6 ? renk1 : renk2;
 	}
 	
 	public virtual void Main()

@@ -78,16 +78,16 @@ public class Oyunkontrol : UnityEngine.MonoBehaviour
 	{
 		if (oyundurum == 1)
 		{
-			((Zamansayac)(object)genelkodlar.GetComponent(typeof(Zamansayac))).saniye = false;
+			((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac))).saniye = false;
 			UnityEngine.Camera.main.camera.backgroundColor = renkkazanmakamera;
 			StartCoroutine_Auto(kazandinses());
-			((Yaziboyut)(object)genelkodlar.GetComponent(typeof(Yaziboyut))).boyutdegis = true;
+			((Yaziboyut)genelkodlar.GetComponent(typeof(Yaziboyut))).boyutdegis = true;
 		}
 		else
 		{
 			if (oyundurum == 2)
 			{
-				((Zamansayac)(object)genelkodlar.GetComponent(typeof(Zamansayac))).saniye = false;
+				((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac))).saniye = false;
 				UnityEngine.Camera.main.camera.backgroundColor = renkyanmakamera;
 				kaybettinses();
 			}
@@ -103,7 +103,7 @@ public class Oyunkontrol : UnityEngine.MonoBehaviour
 		}
 		if (oyundurum == 1 || oyundurum == 2 || oyundurum == 3)
 		{
-			((Animasyonayarla)(object)genelkodlar.GetComponent(typeof(Animasyonayarla))).anibitir = true;
+			((Animasyonayarla)genelkodlar.GetComponent(typeof(Animasyonayarla))).anibitir = true;
 			StartCoroutine_Auto(levelyaziyenile());
 			oyundurum = 4;
 		}
@@ -132,23 +132,23 @@ public class Oyunkontrol : UnityEngine.MonoBehaviour
 		// The short delay lets the completion animation begin before the music stops and the win
 		// sound plays.
 		yield return new UnityEngine.WaitForSeconds(0.1f);
-		((Oyunmuzikarka)(object)sesarka.GetComponent(typeof(Oyunmuzikarka))).arkamuzikkapat = true;
-		((Oyunmuzik)(object)ses.GetComponent(typeof(Oyunmuzik))).kazandinkont = true;
+		((Oyunmuzikarka)sesarka.GetComponent(typeof(Oyunmuzikarka))).arkamuzikkapat = true;
+		((Oyunmuzik)ses.GetComponent(typeof(Oyunmuzik))).kazandinkont = true;
 		// Every result path, win, loss or timeout, ends by counting one round toward the ad.
 		StartCoroutine_Auto(reklamayarla());
 	}
 	
 	public virtual void kaybettinses()
 	{
-		((Oyunmuzikarka)(object)sesarka.GetComponent(typeof(Oyunmuzikarka))).arkamuzikkapat = true;
-		((Oyunmuzik)(object)ses.GetComponent(typeof(Oyunmuzik))).kaybettinkont = true;
+		((Oyunmuzikarka)sesarka.GetComponent(typeof(Oyunmuzikarka))).arkamuzikkapat = true;
+		((Oyunmuzik)ses.GetComponent(typeof(Oyunmuzik))).kaybettinkont = true;
 		StartCoroutine_Auto(reklamayarla());
 	}
 	
 	public virtual void zamandolduses()
 	{
-		((Oyunmuzikarka)(object)sesarka.GetComponent(typeof(Oyunmuzikarka))).arkamuzikkapat = true;
-		((Oyunmuzik)(object)ses.GetComponent(typeof(Oyunmuzik))).zamandoldukont = true;
+		((Oyunmuzikarka)sesarka.GetComponent(typeof(Oyunmuzikarka))).arkamuzikkapat = true;
+		((Oyunmuzik)ses.GetComponent(typeof(Oyunmuzik))).zamandoldukont = true;
 		StartCoroutine_Auto(reklamayarla());
 	}
 	
@@ -159,7 +159,7 @@ public class Oyunkontrol : UnityEngine.MonoBehaviour
 	public virtual IEnumerator reklamayarla()
 	{
 		// Two second delay after the round result before the ad check.
-		yield return new UnityEngine.WaitForSeconds((float)2);
+		yield return new UnityEngine.WaitForSeconds(2f);
 		// Once the saved count reaches the threshold, the ad flag is set, the count resets to 0
 		// and a new threshold is drawn; with threshold 5, the ad comes after counts 0 to 5, so on
 		// the sixth finished round.

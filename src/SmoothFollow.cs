@@ -40,9 +40,9 @@ public class SmoothFollow : MonoBehaviour {
 		kutuobje8 = GameObject.Find("Kutu8");
 		// The default target is box 1, so an objesec outside 1–8 still follows box 1 but changes
 		// no text or colour.
-		target = (kutuobje1 as GameObject).transform;
+		target = kutuobje1.transform;
 		if (objesec == 1) {
-			target = (kutuobje1 as GameObject).transform;
+			target = kutuobje1.transform;
 			// The box text is refreshed from Sayilaritut after the delay, so the new value appears
 			// once the movement has run for a while.
 			yield return new WaitForSeconds(sayisaniye);
@@ -52,7 +52,7 @@ public class SmoothFollow : MonoBehaviour {
 		}
 		else {
 			if (objesec == 2) {
-				target = (kutuobje2 as GameObject).transform;
+				target = kutuobje2.transform;
 				yield return new WaitForSeconds(sayisaniye);
 				((Oyunmuzik)ses.GetComponent(typeof(Oyunmuzik))).sayidegiskont = true;
 				((TextMesh)kutuobje2.GetComponent(typeof(TextMesh))).text = ((Sayilaritut)genelkodlar.GetComponent(typeof(Sayilaritut))).kutu2.ToString();
@@ -60,7 +60,7 @@ public class SmoothFollow : MonoBehaviour {
 			}
 			else {
 				if (objesec == 3) {
-					target = (kutuobje3 as GameObject).transform;
+					target = kutuobje3.transform;
 					yield return new WaitForSeconds(sayisaniye);
 					((Oyunmuzik)ses.GetComponent(typeof(Oyunmuzik))).sayidegiskont = true;
 					((TextMesh)kutuobje3.GetComponent(typeof(TextMesh))).text = ((Sayilaritut)genelkodlar.GetComponent(typeof(Sayilaritut))).kutu3.ToString();
@@ -68,7 +68,7 @@ public class SmoothFollow : MonoBehaviour {
 				}
 				else {
 					if (objesec == 4) {
-						target = (kutuobje4 as GameObject).transform;
+						target = kutuobje4.transform;
 						yield return new WaitForSeconds(sayisaniye);
 						((Oyunmuzik)ses.GetComponent(typeof(Oyunmuzik))).sayidegiskont = true;
 						((TextMesh)kutuobje4.GetComponent(typeof(TextMesh))).text = ((Sayilaritut)genelkodlar.GetComponent(typeof(Sayilaritut))).kutu4.ToString();
@@ -76,7 +76,7 @@ public class SmoothFollow : MonoBehaviour {
 					}
 					else {
 						if (objesec == 5) {
-							target = (kutuobje5 as GameObject).transform;
+							target = kutuobje5.transform;
 							yield return new WaitForSeconds(sayisaniye);
 							((Oyunmuzik)ses.GetComponent(typeof(Oyunmuzik))).sayidegiskont = true;
 							((TextMesh)kutuobje5.GetComponent(typeof(TextMesh))).text = ((Sayilaritut)genelkodlar.GetComponent(typeof(Sayilaritut))).kutu5.ToString();
@@ -84,7 +84,7 @@ public class SmoothFollow : MonoBehaviour {
 						}
 						else {
 							if (objesec == 6) {
-								target = (kutuobje6 as GameObject).transform;
+								target = kutuobje6.transform;
 								yield return new WaitForSeconds(sayisaniye);
 								((Oyunmuzik)ses.GetComponent(typeof(Oyunmuzik))).sayidegiskont = true;
 								((TextMesh)kutuobje6.GetComponent(typeof(TextMesh))).text = ((Sayilaritut)genelkodlar.GetComponent(typeof(Sayilaritut))).kutu6.ToString();
@@ -92,7 +92,7 @@ public class SmoothFollow : MonoBehaviour {
 							}
 							else {
 								if (objesec == 7) {
-									target = (kutuobje7 as GameObject).transform;
+									target = kutuobje7.transform;
 									yield return new WaitForSeconds(sayisaniye);
 									((Oyunmuzik)ses.GetComponent(typeof(Oyunmuzik))).sayidegiskont = true;
 									((TextMesh)kutuobje7.GetComponent(typeof(TextMesh))).text = ((Sayilaritut)genelkodlar.GetComponent(typeof(Sayilaritut))).kutu7.ToString();
@@ -100,7 +100,7 @@ public class SmoothFollow : MonoBehaviour {
 								}
 								else {
 									if (objesec == 8) {
-										target = (kutuobje8 as GameObject).transform;
+										target = kutuobje8.transform;
 										yield return new WaitForSeconds(sayisaniye);
 										((Oyunmuzik)ses.GetComponent(typeof(Oyunmuzik))).sayidegiskont = true;
 										((TextMesh)kutuobje8.GetComponent(typeof(TextMesh))).text = ((Sayilaritut)genelkodlar.GetComponent(typeof(Sayilaritut))).kutu8.ToString();

@@ -24,7 +24,7 @@ public class SmoothLookAt : MonoBehaviour {
 	}
 	public virtual void Start () {
 		// This keeps physics from rotating the body, so only this script sets its rotation.
-		if ((bool)GetComponent<Rigidbody>()) {
+		if (GetComponent<Rigidbody>()) {
 			GetComponent<Rigidbody>().freezeRotation = true;
 		}
 	}

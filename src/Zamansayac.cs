@@ -41,21 +41,21 @@ public class Zamansayac : UnityEngine.MonoBehaviour
 		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(saniye, true))
 		{
 			sn -= UnityEngine.Time.deltaTime;
-			((UnityEngine.TextMesh)(object)sure.GetComponent(typeof(UnityEngine.TextMesh))).text = sn.ToString("00.00");
+			((UnityEngine.TextMesh)sure.GetComponent(typeof(UnityEngine.TextMesh))).text = sn.ToString("00.00");
 			// tek makes the final-seconds signal fire once per run; 5.05 rather than 5 catches the
 			// frame where the shown 05.00 is reached.
 			if (0 < sn && sn <= 5.05f && tek == 1)
 			{
-				((Sonsaniyeler)(object)genelkodlar.GetComponent(typeof(Sonsaniyeler))).sonsaniye = 1;
+				((Sonsaniyeler)genelkodlar.GetComponent(typeof(Sonsaniyeler))).sonsaniye = 1;
 				tek = 2;
 			}
 			// At zero or below, the round is ended with oyundurum 3, the text is pinned to 00.00
 			// instead of a negative reading, and counting stops.
 			if (!(0 < sn))
 			{
-				((Oyunkontrol)(object)genelkodlar.GetComponent(typeof(Oyunkontrol))).oyundurum = 3;
-				((Sonsaniyeler)(object)genelkodlar.GetComponent(typeof(Sonsaniyeler))).sonsaniye = 2;
-				((UnityEngine.TextMesh)(object)sure.GetComponent(typeof(UnityEngine.TextMesh))).text = "00.00";
+				((Oyunkontrol)genelkodlar.GetComponent(typeof(Oyunkontrol))).oyundurum = 3;
+				((Sonsaniyeler)genelkodlar.GetComponent(typeof(Sonsaniyeler))).sonsaniye = 2;
+				((UnityEngine.TextMesh)sure.GetComponent(typeof(UnityEngine.TextMesh))).text = "00.00";
 				saniye = false;
 			}
 		}
