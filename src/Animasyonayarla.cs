@@ -3,7 +3,6 @@ using UnityEngine;
 using System;
 using Boo.Lang.Runtime;
 using Boo.Lang;
-using UnityScript.Lang;
 
 [Serializable]
 public class Animasyonayarla : UnityEngine.MonoBehaviour
@@ -118,7 +117,7 @@ public class Animasyonayarla : UnityEngine.MonoBehaviour
 				                                // From level 35 a random entry is taken; the integer
 				                                // upper bound is exclusive, so all six indices 0 to
 				                                // 5 can come up, each name equally often.
-				                                int a = UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(scriptler));
+				                                int a = UnityEngine.Random.Range(0, scriptler.Length);
 				                                kutular.gameObject.AddComponent(scriptler[a]);
 				                            }
 				                        }
@@ -133,7 +132,7 @@ public class Animasyonayarla : UnityEngine.MonoBehaviour
 		if (RuntimeServices.EqualityOperator(anibitir, true))
 		{
 			// Removes one component per listed name; a missing component just yields null.
-			for (int x = 0; x < UnityScript.Lang.Extensions.get_length(scriptler); x++)
+			for (int x = 0; x < scriptler.Length; x++)
 			{
 			    UnityEngine.Object.Destroy(kutular.gameObject.GetComponent(scriptler[x]));
 			}

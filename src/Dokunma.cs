@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections;
 using System;
 using Boo.Lang;
-using UnityScript.Lang;
 
 [Serializable]
 public partial class Dokunma : UnityEngine.MonoBehaviour

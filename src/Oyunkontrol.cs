@@ -2,7 +2,6 @@ using UnityEngine;
 
 using System.Collections;
 using System;
-using UnityScript.Lang;
 
 [Serializable]
 public class Oyunkontrol : UnityEngine.MonoBehaviour

@@ -41,12 +41,12 @@ public class Yaziboyut : UnityEngine.MonoBehaviour
 		if (level <= 99)
 		{
 			array = UnityEngine.GameObject.FindGameObjectsWithTag("kutuoyun");
-			for (i = 0; i < UnityScript.Lang.Extensions.get_length((System.Array)array); i++)
+			for (i = 0; i < array.Length; i++)
 			{
 				array[i].GetComponent<UnityEngine.TextMesh>().fontSize = 70;
 			}
 			array2 = UnityEngine.GameObject.FindGameObjectsWithTag("kutular");
-			for (i2 = 0; i2 < UnityScript.Lang.Extensions.get_length((System.Array)array2); i2++)
+			for (i2 = 0; i2 < array2.Length; i2++)
 			{
 				array2[i2].GetComponent<UnityEngine.TextMesh>().fontSize = 70;
 			}
@@ -55,12 +55,12 @@ public class Yaziboyut : UnityEngine.MonoBehaviour
 		else if (level > 99 && level <= 999)
 		{
 			array3 = UnityEngine.GameObject.FindGameObjectsWithTag("kutuoyun");
-			for (i3 = 0; i3 < UnityScript.Lang.Extensions.get_length((System.Array)array3); i3++)
+			for (i3 = 0; i3 < array3.Length; i3++)
 			{
 				array3[i3].GetComponent<UnityEngine.TextMesh>().fontSize = 56;
 			}
 			array4 = UnityEngine.GameObject.FindGameObjectsWithTag("kutular");
-			for (i4 = 0; i4 < UnityScript.Lang.Extensions.get_length((System.Array)array4); i4++)
+			for (i4 = 0; i4 < array4.Length; i4++)
 			{
 				array4[i4].GetComponent<UnityEngine.TextMesh>().fontSize = 56;
 			}
@@ -69,12 +69,12 @@ public class Yaziboyut : UnityEngine.MonoBehaviour
 		else if (level > 999 && level <= 9999)
 		{
 			array5 = UnityEngine.GameObject.FindGameObjectsWithTag("kutuoyun");
-			for (i5 = 0; i5 < UnityScript.Lang.Extensions.get_length((System.Array)array5); i5++)
+			for (i5 = 0; i5 < array5.Length; i5++)
 			{
 				array5[i5].GetComponent<UnityEngine.TextMesh>().fontSize = 42;
 			}
 			array6 = UnityEngine.GameObject.FindGameObjectsWithTag("kutular");
-			for (i6 = 0; i6 < UnityScript.Lang.Extensions.get_length((System.Array)array6); i6++)
+			for (i6 = 0; i6 < array6.Length; i6++)
 			{
 				array6[i6].GetComponent<UnityEngine.TextMesh>().fontSize = 42;
 			}
@@ -86,12 +86,12 @@ public class Yaziboyut : UnityEngine.MonoBehaviour
 		else if (level > 9999 && level <= 99999)
 		{
 			array7 = UnityEngine.GameObject.FindGameObjectsWithTag("kutuoyun");
-			for (i7 = 0; i7 < UnityScript.Lang.Extensions.get_length((System.Array)array7); i7++)
+			for (i7 = 0; i7 < array7.Length; i7++)
 			{
 				array7[i7].GetComponent<UnityEngine.TextMesh>().fontSize = 35;
 			}
 			array8 = UnityEngine.GameObject.FindGameObjectsWithTag("kutular");
-			for (i8 = 0; i8 < UnityScript.Lang.Extensions.get_length((System.Array)array8); i8++)
+			for (i8 = 0; i8 < array8.Length; i8++)
 			{
 				array8[i8].GetComponent<UnityEngine.TextMesh>().fontSize = 35;
 			}
@@ -101,12 +101,12 @@ public class Yaziboyut : UnityEngine.MonoBehaviour
 		else if (level > 99999 && level <= 999999)
 		{
 			UnityEngine.GameObject[] array9 = UnityEngine.GameObject.FindGameObjectsWithTag("kutuoyun");
-			for (int i9 = 0; i9 < UnityScript.Lang.Extensions.get_length((System.Array)array9); i9++)
+			for (int i9 = 0; i9 < array9.Length; i9++)
 			{
 				array9[i9].GetComponent<UnityEngine.TextMesh>().fontSize = 30;
 			}
 			UnityEngine.GameObject[] array10 = UnityEngine.GameObject.FindGameObjectsWithTag("kutular");
-			for (int i10 = 0; i10 < UnityScript.Lang.Extensions.get_length((System.Array)array10); i10++)
+			for (int i10 = 0; i10 < array10.Length; i10++)
 			{
 				array10[i10].GetComponent<UnityEngine.TextMesh>().fontSize = 30;
 			}
@@ -116,12 +116,12 @@ public class Yaziboyut : UnityEngine.MonoBehaviour
 		else if (level > 999999)
 		{
 			UnityEngine.GameObject[] array11 = UnityEngine.GameObject.FindGameObjectsWithTag("kutuoyun");
-			for (int i11 = 0; i11 < UnityScript.Lang.Extensions.get_length((System.Array)array11); i11++)
+			for (int i11 = 0; i11 < array11.Length; i11++)
 			{
 				array11[i11].GetComponent<UnityEngine.TextMesh>().fontSize = 25;
 			}
 			UnityEngine.GameObject[] array12 = UnityEngine.GameObject.FindGameObjectsWithTag("kutular");
-			for (int i12 = 0; i12 < UnityScript.Lang.Extensions.get_length((System.Array)array12); i12++)
+			for (int i12 = 0; i12 < array12.Length; i12++)
 			{
 				array12[i12].GetComponent<UnityEngine.TextMesh>().fontSize = 25;
 			}
@@ -156,12 +156,12 @@ public class Yaziboyut : UnityEngine.MonoBehaviour
 		if (level <= 99)
 		{
 			UnityEngine.GameObject[] oyunkutulari = UnityEngine.GameObject.FindGameObjectsWithTag("kutuoyun");
-			for (int i = 0; i < UnityScript.Lang.Extensions.get_length((System.Array)oyunkutulari); i++)
+			for (int i = 0; i < oyunkutulari.Length; i++)
 			{
 				oyunkutulari[i].GetComponent<UnityEngine.TextMesh>().fontSize = 70;
 			}
 			UnityEngine.GameObject[] kutular = UnityEngine.GameObject.FindGameObjectsWithTag("kutular");
-			for (int j = 0; j < UnityScript.Lang.Extensions.get_length((System.Array)kutular); j++)
+			for (int j = 0; j < kutular.Length; j++)
 			{
 				kutular[j].GetComponent<UnityEngine.TextMesh>().fontSize = 70;
 			}
@@ -170,12 +170,12 @@ public class Yaziboyut : UnityEngine.MonoBehaviour
 		else if (level > 99 && level <= 999)
 		{
 			UnityEngine.GameObject[] oyunkutulari = UnityEngine.GameObject.FindGameObjectsWithTag("kutuoyun");
-			for (int i = 0; i < UnityScript.Lang.Extensions.get_length((System.Array)oyunkutulari); i++)
+			for (int i = 0; i < oyunkutulari.Length; i++)
 			{
 				oyunkutulari[i].GetComponent<UnityEngine.TextMesh>().fontSize = 56;
 			}
 			UnityEngine.GameObject[] kutular = UnityEngine.GameObject.FindGameObjectsWithTag("kutular");
-			for (int j = 0; j < UnityScript.Lang.Extensions.get_length((System.Array)kutular); j++)
+			for (int j = 0; j < kutular.Length; j++)
 			{
 				kutular[j].GetComponent<UnityEngine.TextMesh>().fontSize = 56;
 			}
@@ -184,12 +184,12 @@ public class Yaziboyut : UnityEngine.MonoBehaviour
 		else if (level > 999 && level <= 9999)
 		{
 			UnityEngine.GameObject[] oyunkutulari = UnityEngine.GameObject.FindGameObjectsWithTag("kutuoyun");
-			for (int i = 0; i < UnityScript.Lang.Extensions.get_length((System.Array)oyunkutulari); i++)
+			for (int i = 0; i < oyunkutulari.Length; i++)
 			{
 				oyunkutulari[i].GetComponent<UnityEngine.TextMesh>().fontSize = 42;
 			}
 			UnityEngine.GameObject[] kutular = UnityEngine.GameObject.FindGameObjectsWithTag("kutular");
-			for (int j = 0; j < UnityScript.Lang.Extensions.get_length((System.Array)kutular); j++)
+			for (int j = 0; j < kutular.Length; j++)
 			{
 				kutular[j].GetComponent<UnityEngine.TextMesh>().fontSize = 42;
 			}
@@ -201,12 +201,12 @@ public class Yaziboyut : UnityEngine.MonoBehaviour
 		else if (level > 9999 && level <= 99999)
 		{
 			UnityEngine.GameObject[] oyunkutulari = UnityEngine.GameObject.FindGameObjectsWithTag("kutuoyun");
-			for (int i = 0; i < UnityScript.Lang.Extensions.get_length((System.Array)oyunkutulari); i++)
+			for (int i = 0; i < oyunkutulari.Length; i++)
 			{
 				oyunkutulari[i].GetComponent<UnityEngine.TextMesh>().fontSize = 35;
 			}
 			UnityEngine.GameObject[] kutular = UnityEngine.GameObject.FindGameObjectsWithTag("kutular");
-			for (int j = 0; j < UnityScript.Lang.Extensions.get_length((System.Array)kutular); j++)
+			for (int j = 0; j < kutular.Length; j++)
 			{
 				kutular[j].GetComponent<UnityEngine.TextMesh>().fontSize = 35;
 			}
@@ -216,12 +216,12 @@ public class Yaziboyut : UnityEngine.MonoBehaviour
 		else if (level > 99999 && level <= 999999)
 		{
 			UnityEngine.GameObject[] oyunkutulari = UnityEngine.GameObject.FindGameObjectsWithTag("kutuoyun");
-			for (int i = 0; i < UnityScript.Lang.Extensions.get_length((System.Array)oyunkutulari); i++)
+			for (int i = 0; i < oyunkutulari.Length; i++)
 			{
 				oyunkutulari[i].GetComponent<UnityEngine.TextMesh>().fontSize = 30;
 			}
 			UnityEngine.GameObject[] kutular = UnityEngine.GameObject.FindGameObjectsWithTag("kutular");
-			for (int j = 0; j < UnityScript.Lang.Extensions.get_length((System.Array)kutular); j++)
+			for (int j = 0; j < kutular.Length; j++)
 			{
 				kutular[j].GetComponent<UnityEngine.TextMesh>().fontSize = 30;
 			}
@@ -231,12 +231,12 @@ public class Yaziboyut : UnityEngine.MonoBehaviour
 		else if (level > 999999)
 		{
 			UnityEngine.GameObject[] oyunkutulari = UnityEngine.GameObject.FindGameObjectsWithTag("kutuoyun");
-			for (int i = 0; i < UnityScript.Lang.Extensions.get_length((System.Array)oyunkutulari); i++)
+			for (int i = 0; i < oyunkutulari.Length; i++)
 			{
 				oyunkutulari[i].GetComponent<UnityEngine.TextMesh>().fontSize = 25;
 			}
 			UnityEngine.GameObject[] kutular = UnityEngine.GameObject.FindGameObjectsWithTag("kutular");
-			for (int j = 0; j < UnityScript.Lang.Extensions.get_length((System.Array)kutular); j++)
+			for (int j = 0; j < kutular.Length; j++)
 			{
 				kutular[j].GetComponent<UnityEngine.TextMesh>().fontSize = 25;
 			}

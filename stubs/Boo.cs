@@ -1,4 +1,4 @@
-// Stand-in of the Boo and UnityScript runtimes that the compiled scripts call: only the members they use.
+// Stand-in of the Boo runtime that the compiled scripts call: only the members they use.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -60,17 +60,6 @@ namespace Boo.Lang.Runtime
 		public static bool EqualityOperator(object lhs, object rhs)
 		{
 			return object.Equals(lhs, rhs);
-		}
-	}
-}
-
-namespace UnityScript.Lang
-{
-	public static class Extensions
-	{
-		public static int get_length(System.Array a)
-		{
-			return a.Length;
 		}
 	}
 }
