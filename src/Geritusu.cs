@@ -19,8 +19,8 @@ public class Geritusu : UnityEngine.MonoBehaviour
 		
 		// Written every frame, so the value stays 1 whatever else sets it.
 		UnityEngine.PlayerPrefs.SetInt("rekkont", 1);
-		// -1 is Unity's SleepTimeout.NeverSleep, keeping the screen on while this object exists.
-		UnityEngine.Screen.sleepTimeout = (-1);
+		// Keeps the screen on while this object exists.
+		UnityEngine.Screen.sleepTimeout = UnityEngine.SleepTimeout.NeverSleep;
 		// Escape is what Android reports for the back button, so back quits the app.
 		if (Input.GetKeyDown(KeyCode.Escape))
 		{

@@ -264,6 +264,11 @@ namespace UnityEngine
 		public static int sleepTimeout;
 	}
 
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	public static class Application
 	{
 		// Set by Quit: the host's loop ends on it.
