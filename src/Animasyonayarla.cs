@@ -117,8 +117,8 @@ public class Animasyonayarla : UnityEngine.MonoBehaviour
 				                                // From level 35 a random entry is taken; the integer
 				                                // upper bound is exclusive, so all six indices 0 to
 				                                // 5 can come up, each name equally often.
-				                                int a = UnityEngine.Random.Range(0, scriptler.Length);
-				                                kutular.gameObject.AddComponent(scriptler[a]);
+				                                int sec = UnityEngine.Random.Range(0, scriptler.Length);
+				                                kutular.gameObject.AddComponent(scriptler[sec]);
 				                            }
 				                        }
 				                    }

@@ -4,8 +4,7 @@ using System;
 public class Hizlanyavasla : UnityEngine.MonoBehaviour
 {
 	/// <summary>
-	/// Degrees per second around the local z axis; halved checks below divide this by 3 in the slow
-	/// phase.
+	/// Degrees per second around the local z axis; the slow phase uses a third of it.
 	/// </summary>
 	public float hiz3;
 	/// <summary>
@@ -15,7 +14,7 @@ public class Hizlanyavasla : UnityEngine.MonoBehaviour
 	public float sn3;
 	private float sntut;
 	
-	private int a;
+	private int yon;
 	
 	public Hizlanyavasla()
 	{
@@ -25,9 +24,9 @@ public class Hizlanyavasla : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		// Random.Range with int bounds excludes the upper bound, so a is 1 or 2, picking clockwise
+		// Random.Range with int bounds excludes the upper bound, so yon is 1 or 2, picking clockwise
 		// or counter-clockwise for the whole life of the component.
-		a = UnityEngine.Random.Range(1, 3);
+		yon = UnityEngine.Random.Range(1, 3);
 		// Remembers the starting cycle length because sn3 itself is used as the running countdown.
 		sntut = sn3;
 	}
@@ -35,7 +34,7 @@ public class Hizlanyavasla : UnityEngine.MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 		sayac();
-		if (a == 1)
+		if (yon == 1)
 		{
 			    donme();
 		}

@@ -14,7 +14,7 @@ public class Hizlanyavaslauzun : UnityEngine.MonoBehaviour
 	public float sn6;
 	private float sntut;
 	
-	private int a;
+	private int yon;
 	
 	public Hizlanyavaslauzun()
 	{
@@ -24,8 +24,8 @@ public class Hizlanyavaslauzun : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		// Integer Range excludes 3, so a is 1 or 2 and fixes the spin direction once.
-		a = UnityEngine.Random.Range(1, 3);
+		// Integer Range excludes 3, so yon is 1 or 2 and fixes the spin direction once.
+		yon = UnityEngine.Random.Range(1, 3);
 		// Keeps the starting length since sn6 is decremented as the countdown.
 		sntut = sn6;
 	}
@@ -33,7 +33,7 @@ public class Hizlanyavaslauzun : UnityEngine.MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 		sayac();
-		if (a == 1)
+		if (yon == 1)
 		{
 			    donme();
 		}

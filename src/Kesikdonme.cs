@@ -7,7 +7,7 @@ public class Kesikdonme : UnityEngine.MonoBehaviour
 	public float sn2;
 	private float sntut;
 	
-	private int a;
+	private int yon;
 	
 	public Kesikdonme()
 	{
@@ -18,15 +18,15 @@ public class Kesikdonme : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		// Integer Range excludes the upper bound, so a is 1 or 2 and picks the direction.
-		a = UnityEngine.Random.Range(1, 3);
+		// Integer Range excludes the upper bound, so yon is 1 or 2 and picks the direction.
+		yon = UnityEngine.Random.Range(1, 3);
 		sntut = sn2;
 	}
 	
 	public virtual void FixedUpdate()
 	{
 		sayac();
-		if (a == 1)
+		if (yon == 1)
 		{
 			    donme();
 		}

@@ -36,24 +36,24 @@ public class Oyunkontrol : UnityEngine.MonoBehaviour
 	
 	private UnityEngine.GameObject butonlar;
 	
-	private int sayi1;
+	private int reklamenaz;
 	
-	private int sayi2;
+	private int reklamencok;
 	
 	private int reklamsayi;
 	
 	public Oyunkontrol()
 	{
 		// Bounds for how many rounds pass between ads; with 4 and 8 the integer Range below uses
-		// sayi2 + 1 so 8 itself can be drawn.
-		sayi1 = 4;
-		sayi2 = 8;
+		// reklamencok + 1 so 8 itself can be drawn.
+		reklamenaz = 4;
+		reklamencok = 8;
 	}
 	
 	public virtual void Start()
 	{
 		// Rounds to wait before the first ad flag, drawn from 4 to 8 inclusive.
-		reklamsayi = UnityEngine.Random.Range(sayi1, sayi2 + 1);
+		reklamsayi = UnityEngine.Random.Range(reklamenaz, reklamencok + 1);
 		renkyanmakamera = new UnityEngine.Color32(253, 75, 75, 255);
 		renkkazanmakamera = new UnityEngine.Color32(73, 253, 119, 255);
 		anakamerarenk = new UnityEngine.Color32(255, 229, 198, 255);
@@ -165,7 +165,7 @@ public class Oyunkontrol : UnityEngine.MonoBehaviour
 		if (UnityEngine.PlayerPrefs.GetInt("reklamsayi", 0) >= reklamsayi)
 		{
 		    UnityEngine.PlayerPrefs.SetInt("interrekkont", 1);
-		    reklamsayi = UnityEngine.Random.Range(sayi1, sayi2 + 1);
+		    reklamsayi = UnityEngine.Random.Range(reklamenaz, reklamencok + 1);
 		    UnityEngine.PlayerPrefs.SetInt("reklamsayi", 0);
 		    UnityEngine.Debug.Log("reklam göster");
 		}

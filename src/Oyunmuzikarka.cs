@@ -76,29 +76,29 @@ public class Oyunmuzikarka : UnityEngine.MonoBehaviour
 		                    // for each clip.
 		                    if (muziksec == 5)
 		                    {
-		                        int a = UnityEngine.Random.Range(1, 5);
-		                        if (a == 1)
+		                        int sec = UnityEngine.Random.Range(1, 5);
+		                        if (sec == 1)
 		                        {
 		                            this.audio.clip = muzikgame;
 		                            if (!this.audio.isPlaying)  this.audio.Play();
 		                        }
 		                        else
 		                        {
-		                            if (a == 2)
+		                            if (sec == 2)
 		                            {
 		                                this.audio.clip = muzikgame2;
 		                                if (!this.audio.isPlaying)  this.audio.Play();
 		                            }
 		                            else
 		                            {
-		                                if (a == 3)
+		                                if (sec == 3)
 		                                {
 		                                    this.audio.clip = muzikgame3;
 		                                    if (!this.audio.isPlaying)  this.audio.Play();
 		                                }
 		                                else
 		                                {
-		                                    if (a == 4)
+		                                    if (sec == 4)
 		                                    {
 		                                        this.audio.clip = muzikgame4;
 		                                        if (!this.audio.isPlaying)  this.audio.Play();

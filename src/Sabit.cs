@@ -4,7 +4,7 @@ using System;
 public class Sabit : UnityEngine.MonoBehaviour
 {
 	public float hiz1;
-	private int a;
+	private int yon;
 	
 	public Sabit()
 	{
@@ -14,14 +14,14 @@ public class Sabit : UnityEngine.MonoBehaviour
 	
 	public virtual void Start()
 	{
-	// Integer Range excludes 2's upper neighbour 3, so a is 1 or 2; 1 turns one way, 2 the other,
+	// Integer Range excludes its upper bound 3, so yon is 1 or 2; 1 turns one way, 2 the other,
 	// for the component's lifetime.
-	a = UnityEngine.Random.Range(1, 3);
+	yon = UnityEngine.Random.Range(1, 3);
 	}
 	
 	public virtual void FixedUpdate()
 	{
-		if (a == 1)
+		if (yon == 1)
 		{
 			    transform.Rotate(UnityEngine.Vector3.forward * UnityEngine.Time.deltaTime * hiz1);
 		}

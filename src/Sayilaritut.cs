@@ -42,9 +42,9 @@ public class Sayilaritut : MonoBehaviour {
 		levelobje = GameObject.Find("Level");
 		complete = GameObject.Find("complete");
 		level = PlayerPrefs.GetInt("level",1);
-		GameObject[]yeniblokaaci = GameObject.FindGameObjectsWithTag("kutular");
-		for (int x = 0; x < yeniblokaaci.Length; x++) {			
-			((TextMesh)yeniblokaaci[x].GetComponent(typeof(TextMesh))).text = level.ToString();
+		GameObject[]kutuyazilari = GameObject.FindGameObjectsWithTag("kutular");
+		for (int x = 0; x < kutuyazilari.Length; x++) {			
+			((TextMesh)kutuyazilari[x].GetComponent(typeof(TextMesh))).text = level.ToString();
 		}
 		((TextMesh)levelobje.GetComponent(typeof(TextMesh))).text = level.ToString();
 		// The centre number is worked out in Update, after the boxes are set, so orta still shows
@@ -83,9 +83,9 @@ public class Sayilaritut : MonoBehaviour {
 		// This reloads the board for a new level. It repeats Start, so keep the two in step.
 		if (object.Equals(yenidenyukle, true)) {
 			level = PlayerPrefs.GetInt("level",1);
-			GameObject[]yeniblokaaci = GameObject.FindGameObjectsWithTag("kutular");
-			for (int x = 0; x < yeniblokaaci.Length; x++) {			
-				((TextMesh)yeniblokaaci[x].GetComponent(typeof(TextMesh))).text = level.ToString();
+			GameObject[]kutuyazilari = GameObject.FindGameObjectsWithTag("kutular");
+			for (int x = 0; x < kutuyazilari.Length; x++) {			
+				((TextMesh)kutuyazilari[x].GetComponent(typeof(TextMesh))).text = level.ToString();
 			}
 			((TextMesh)levelobje.GetComponent(typeof(TextMesh))).text = level.ToString();
 			ortasayidegis = true;

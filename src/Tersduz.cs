@@ -7,7 +7,7 @@ public class Tersduz : UnityEngine.MonoBehaviour
 	public float sn4;
 	private float sntut;
 	
-	private int a;
+	private int yon;
 	
 	public Tersduz()
 	{
@@ -19,16 +19,16 @@ public class Tersduz : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		// a is 1 or 2 because the integer upper bound is exclusive; it fixes which direction comes
+		// yon is 1 or 2 because the integer upper bound is exclusive; it fixes which direction comes
 		// first.
-		a = UnityEngine.Random.Range(1, 3);
+		yon = UnityEngine.Random.Range(1, 3);
 		sntut = sn4;
 	}
 	
 	public virtual void FixedUpdate()
 	{
 		sayac();
-		if (a == 1)
+		if (yon == 1)
 		{
 			    donme();
 		}

@@ -7,7 +7,7 @@ public class Tersduzuzun : UnityEngine.MonoBehaviour
 	public float sn5;
 	private float sntut;
 	
-	private int a;
+	private int yon;
 	
 	public Tersduzuzun()
 	{
@@ -18,15 +18,15 @@ public class Tersduzuzun : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		// a is 1 or 2; the integer upper bound is exclusive.
-		a = UnityEngine.Random.Range(1, 3);
+		// yon is 1 or 2; the integer upper bound is exclusive.
+		yon = UnityEngine.Random.Range(1, 3);
 		sntut = sn5;
 	}
 	
 	public virtual void FixedUpdate()
 	{
 		sayac();
-		if (a == 1)
+		if (yon == 1)
 		{
 			    donme();
 		}
