@@ -139,8 +139,6 @@ public class SmoothFollow : MonoBehaviour {
 		transform.position -= ((currentRotation*Vector3.forward)*distance);
 		Vector3 vector = transform.position;
 		vector.y = currentHeight;
-		transform.position = vector;
-		vector = transform.position;
 		vector.x = currentPosX;
 		transform.position = vector;
 	}
