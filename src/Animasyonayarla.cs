@@ -78,37 +78,37 @@ public class Animasyonayarla : UnityEngine.MonoBehaviour
 				    // Hizlanyavasla; levels 25 to 34 get the long-cycle patterns.
 				    if (level >= 5 && level < 10)
 				    {
-				    kutular.gameObject.AddComponent(script1);
+				    kutular.AddComponent(script1);
 				    }
 				    else
 				    {
 				        if (level >= 10 && level < 15)
 				        {
-				        kutular.gameObject.AddComponent(script2);
+				        kutular.AddComponent(script2);
 				        }
 				        else
 				        {
 				            if (level >= 15 && level < 20)
 				            {
-				            kutular.gameObject.AddComponent(script3);
+				            kutular.AddComponent(script3);
 				            }
 				            else
 				            {
 				                if (level >= 20 && level < 25)
 				                {
-				                kutular.gameObject.AddComponent(script4);
+				                kutular.AddComponent(script4);
 				                }
 				                else
 				                {
 				                    if (level >= 25 && level < 30)
 				                    {
-				                    kutular.gameObject.AddComponent(script5);
+				                    kutular.AddComponent(script5);
 				                    }
 				                    else
 				                    {
 				                        if (level >= 30 && level < 35)
 				                        {
-				                        kutular.gameObject.AddComponent(script6);
+				                        kutular.AddComponent(script6);
 				                        }
 				                        else
 				                        {
@@ -118,7 +118,7 @@ public class Animasyonayarla : UnityEngine.MonoBehaviour
 				                                // upper bound is exclusive, so all six indices 0 to
 				                                // 5 can come up, each name equally often.
 				                                int sec = UnityEngine.Random.Range(0, scriptler.Length);
-				                                kutular.gameObject.AddComponent(scriptler[sec]);
+				                                kutular.AddComponent(scriptler[sec]);
 				                            }
 				                        }
 				                    }
@@ -134,7 +134,7 @@ public class Animasyonayarla : UnityEngine.MonoBehaviour
 			// Removes one component per listed name; a missing component just yields null.
 			for (int x = 0; x < scriptler.Length; x++)
 			{
-			    UnityEngine.Object.Destroy(kutular.gameObject.GetComponent(scriptler[x]));
+			    UnityEngine.Object.Destroy(kutular.GetComponent(scriptler[x]));
 			}
 			anibitir = false;
 		}

@@ -57,7 +57,7 @@ public class Oyunkontrol : UnityEngine.MonoBehaviour
 		renkyanmakamera = new UnityEngine.Color32(253, 75, 75, 255);
 		renkkazanmakamera = new UnityEngine.Color32(73, 253, 119, 255);
 		anakamerarenk = new UnityEngine.Color32(255, 229, 198, 255);
-		UnityEngine.Camera.main.camera.backgroundColor = anakamerarenk;
+		UnityEngine.Camera.main.backgroundColor = anakamerarenk;
 		ses = UnityEngine.GameObject.FindWithTag("muzik");
 		sesarka = UnityEngine.GameObject.FindWithTag("muzikarka");
 		genelkodlar = UnityEngine.GameObject.Find("Genelkodlar");
@@ -78,7 +78,7 @@ public class Oyunkontrol : UnityEngine.MonoBehaviour
 		if (oyundurum == 1)
 		{
 			((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac))).saniye = false;
-			UnityEngine.Camera.main.camera.backgroundColor = renkkazanmakamera;
+			UnityEngine.Camera.main.backgroundColor = renkkazanmakamera;
 			StartCoroutine_Auto(kazandinses());
 			((Yaziboyut)genelkodlar.GetComponent(typeof(Yaziboyut))).boyutdegis = true;
 		}
@@ -87,7 +87,7 @@ public class Oyunkontrol : UnityEngine.MonoBehaviour
 			if (oyundurum == 2)
 			{
 				((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac))).saniye = false;
-				UnityEngine.Camera.main.camera.backgroundColor = renkyanmakamera;
+				UnityEngine.Camera.main.backgroundColor = renkyanmakamera;
 				kaybettinses();
 			}
 			else
@@ -95,7 +95,7 @@ public class Oyunkontrol : UnityEngine.MonoBehaviour
 				// Zamansayac has stopped the clock itself.
 				if (oyundurum == 3)
 				{
-					UnityEngine.Camera.main.camera.backgroundColor = renkyanmakamera;
+					UnityEngine.Camera.main.backgroundColor = renkyanmakamera;
 					zamandolduses();
 				}
 			}
@@ -122,7 +122,7 @@ public class Oyunkontrol : UnityEngine.MonoBehaviour
 		    kutuyazilari[i].GetComponent<UnityEngine.TextMesh>().text = level.ToString();
 		}
 		levelyazi.GetComponent<UnityEngine.TextMesh>().text = level.ToString();
-		UnityEngine.Camera.main.camera.backgroundColor = anakamerarenk;
+		UnityEngine.Camera.main.backgroundColor = anakamerarenk;
 	}
 	
 	public virtual IEnumerator kazandinses()

@@ -108,8 +108,8 @@ public class Renkleriayarla : MonoBehaviour {
 			// Nothing in this class sets them back, so they stay that way after later recolours.
 			if(s1 > levelsayi) {
 				(kutuobje1.GetComponentInChildren(typeof(SpriteRenderer)) as SpriteRenderer).color = renkyanma;
-				kutuobje1.gameObject.transform.localScale = kutubuyut;
-				Camera.main.camera.backgroundColor = renkyanmakamera;
+				kutuobje1.transform.localScale = kutubuyut;
+				Camera.main.backgroundColor = renkyanmakamera;
 			}
 			// Clearing the request means each box is updated once per request, not on every
 			// physics step.
@@ -126,8 +126,8 @@ public class Renkleriayarla : MonoBehaviour {
 			if(s2 == levelsayi) (kutuobje2.GetComponentInChildren(typeof(SpriteRenderer)) as SpriteRenderer).color = renk6;
 			if(s2 > levelsayi) {
 				(kutuobje2.GetComponentInChildren(typeof(SpriteRenderer)) as SpriteRenderer).color = renkyanma;
-				kutuobje2.gameObject.transform.localScale = kutubuyut;
-				Camera.main.camera.backgroundColor = renkyanmakamera;
+				kutuobje2.transform.localScale = kutubuyut;
+				Camera.main.backgroundColor = renkyanmakamera;
 			}
 			kuturenk = 0;
 		}
@@ -142,8 +142,8 @@ public class Renkleriayarla : MonoBehaviour {
 			if(s3 == levelsayi) (kutuobje3.GetComponentInChildren(typeof(SpriteRenderer)) as SpriteRenderer).color = renk6;
 			if(s3 > levelsayi) {
 				(kutuobje3.GetComponentInChildren(typeof(SpriteRenderer)) as SpriteRenderer).color = renkyanma;
-				kutuobje3.gameObject.transform.localScale = kutubuyut;
-				Camera.main.camera.backgroundColor = renkyanmakamera;
+				kutuobje3.transform.localScale = kutubuyut;
+				Camera.main.backgroundColor = renkyanmakamera;
 			}
 			kuturenk = 0;
 		}
@@ -158,8 +158,8 @@ public class Renkleriayarla : MonoBehaviour {
 			if(s4 == levelsayi) (kutuobje4.GetComponentInChildren(typeof(SpriteRenderer)) as SpriteRenderer).color = renk6;
 			if(s4 > levelsayi) {
 				(kutuobje4.GetComponentInChildren(typeof(SpriteRenderer)) as SpriteRenderer).color = renkyanma;
-				kutuobje4.gameObject.transform.localScale = kutubuyut;
-				Camera.main.camera.backgroundColor = renkyanmakamera;
+				kutuobje4.transform.localScale = kutubuyut;
+				Camera.main.backgroundColor = renkyanmakamera;
 			}
 			kuturenk = 0;
 		}
@@ -174,8 +174,8 @@ public class Renkleriayarla : MonoBehaviour {
 			if(s5 == levelsayi) (kutuobje5.GetComponentInChildren(typeof(SpriteRenderer)) as SpriteRenderer).color = renk6;
 			if(s5 > levelsayi) {
 				(kutuobje5.GetComponentInChildren(typeof(SpriteRenderer)) as SpriteRenderer).color = renkyanma;
-				kutuobje5.gameObject.transform.localScale = kutubuyut;
-				Camera.main.camera.backgroundColor = renkyanmakamera;
+				kutuobje5.transform.localScale = kutubuyut;
+				Camera.main.backgroundColor = renkyanmakamera;
 			}
 			kuturenk = 0;
 		}
@@ -190,8 +190,8 @@ public class Renkleriayarla : MonoBehaviour {
 			if(s6 == levelsayi) (kutuobje6.GetComponentInChildren(typeof(SpriteRenderer)) as SpriteRenderer).color = renk6;
 			if(s6 > levelsayi) {
 				(kutuobje6.GetComponentInChildren(typeof(SpriteRenderer)) as SpriteRenderer).color = renkyanma;
-				kutuobje6.gameObject.transform.localScale = kutubuyut;
-				Camera.main.camera.backgroundColor = renkyanmakamera;
+				kutuobje6.transform.localScale = kutubuyut;
+				Camera.main.backgroundColor = renkyanmakamera;
 			}
 			kuturenk = 0;
 		}
@@ -206,8 +206,8 @@ public class Renkleriayarla : MonoBehaviour {
 			if(s7 == levelsayi) (kutuobje7.GetComponentInChildren(typeof(SpriteRenderer)) as SpriteRenderer).color = renk6;
 			if(s7 > levelsayi) {
 				(kutuobje7.GetComponentInChildren(typeof(SpriteRenderer)) as SpriteRenderer).color = renkyanma;
-				kutuobje7.gameObject.transform.localScale = kutubuyut;
-				Camera.main.camera.backgroundColor = renkyanmakamera;
+				kutuobje7.transform.localScale = kutubuyut;
+				Camera.main.backgroundColor = renkyanmakamera;
 			}
 			kuturenk = 0;
 		}
@@ -222,8 +222,8 @@ public class Renkleriayarla : MonoBehaviour {
 			if(s8 == levelsayi) (kutuobje8.GetComponentInChildren(typeof(SpriteRenderer)) as SpriteRenderer).color = renk6;
 			if(s8 > levelsayi) {
 				(kutuobje8.GetComponentInChildren(typeof(SpriteRenderer)) as SpriteRenderer).color = renkyanma;
-				kutuobje8.gameObject.transform.localScale = kutubuyut;
-				Camera.main.camera.backgroundColor = renkyanmakamera;
+				kutuobje8.transform.localScale = kutubuyut;
+				Camera.main.backgroundColor = renkyanmakamera;
 			}
 			kuturenk = 0;
 		}

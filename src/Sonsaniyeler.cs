@@ -43,27 +43,27 @@ public class Sonsaniyeler : MonoBehaviour {
 		// The colours go 1 to 5 and then start again, getting redder each second. The count
 		// carries over between calls, so the next countdown goes on from where this one stopped.
 		if (camrenkartir == 1) {
-			Camera.main.GetComponent<Camera>().backgroundColor = kamerarenk1;
+			Camera.main.backgroundColor = kamerarenk1;
 			camrenkartir++;
 		}
 		else {
 			if (camrenkartir == 2) {
-				Camera.main.GetComponent<Camera>().backgroundColor = kamerarenk2;
+				Camera.main.backgroundColor = kamerarenk2;
 				camrenkartir++;
 			}
 			else {
 				if (camrenkartir == 3) {
-					Camera.main.GetComponent<Camera>().backgroundColor = kamerarenk3;
+					Camera.main.backgroundColor = kamerarenk3;
 					camrenkartir++;
 				}
 				else {
 					if (camrenkartir == 4) {
-						Camera.main.GetComponent<Camera>().backgroundColor = kamerarenk4;
+						Camera.main.backgroundColor = kamerarenk4;
 						camrenkartir++;
 					}
 					else {
 						if (camrenkartir == 5) {
-							Camera.main.GetComponent<Camera>().backgroundColor = kamerarenk5;
+							Camera.main.backgroundColor = kamerarenk5;
 							camrenkartir = 1;
 						}
 					}

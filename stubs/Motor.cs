@@ -65,7 +65,6 @@ namespace UnityEngine
 		}
 
 		public Transform transform { get { return (Transform)bilesenler[0]; } }
-		public GameObject gameObject { get { return this; } }
 		public Camera camera { get { return GetComponent<Camera>(); } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public Animation animation { get { return GetComponent<Animation>(); } }
@@ -149,7 +148,6 @@ namespace UnityEngine
 
 		public GameObject gameObject { get { return go; } }
 		public Transform transform { get { return go.transform; } }
-		public Camera camera { get { return go.camera; } }
 		public AudioSource audio { get { return go.audio; } }
 		public Animation animation { get { return go.animation; } }
 		public Collider collider { get { return go.collider; } }
