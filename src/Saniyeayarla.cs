@@ -21,59 +21,59 @@ public class Saniyeayarla : MonoBehaviour {
 			// gives 13 seconds, level 1000 gives 28, and 1,000,000 or more gives 40. A stored
 			// level of 0 or below matches no band and leaves sn as it was.
 			if (level > 0 && level < 10) {
-				(((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac)))).sn = 11;
+				((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac))).sn = 11;
 			}
 			else {
 				if (level >= 10 && level < 25) {
-					(((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac)))).sn = 13;
+					((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac))).sn = 13;
 				}
 				else {
 					if (level >= 25 && level < 50) {
-						(((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac)))).sn = 15;
+						((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac))).sn = 15;
 					}
 					else {
 						if (level >= 50 && level < 100) {
-							(((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac)))).sn = 17;
+							((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac))).sn = 17;
 						}
 						else {
 							if (level >= 100 && level < 200) {
-								(((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac)))).sn = 20;
+								((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac))).sn = 20;
 							}
 							else {
 								if (level >= 200 && level < 300) {
-									(((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac)))).sn = 22;
+									((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac))).sn = 22;
 								}
 								else {
 									if (level >= 300 && level < 500) {
-										(((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac)))).sn = 24;
+										((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac))).sn = 24;
 									}
 									else {
 										if (level >= 500 && level < 1000) {
-											(((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac)))).sn = 26;
+											((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac))).sn = 26;
 										}
 										else {
 											if (level >= 1000 && level < 2000) {
-												(((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac)))).sn = 28;
+												((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac))).sn = 28;
 											}
 											else {
 												if (level >= 2000 && level < 5000) {
-													(((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac)))).sn = 29;
+													((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac))).sn = 29;
 												}
 												else {
 													if (level >= 5000 && level < 10000) {
-														(((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac)))).sn = 30;
+														((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac))).sn = 30;
 													}
 													else {
 														if (level >= 10000 && level < 100000) {
-															(((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac)))).sn = 32;
+															((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac))).sn = 32;
 														}
 														else {
 															if (level >= 100000 && level < 1000000) {
-																(((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac)))).sn = 36;
+																((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac))).sn = 36;
 															}
 															else {
 																if (level >= 1000000) {
-																	(((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac)))).sn = 40;
+																	((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac))).sn = 40;
 																}
 															}
 														}

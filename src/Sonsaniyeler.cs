@@ -73,7 +73,7 @@ public class Sonsaniyeler : MonoBehaviour {
 		yield return new WaitForSeconds(1f);
 		// The chain stops once sn reaches 0.5 or below, or once oyundurum is 4. In any other case
 		// it sets sonsaniye to 1 so the next second runs.
-		if ((((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac)))).sn <= 0.5f || (((Oyunkontrol)genelkodlar.GetComponent(typeof(Oyunkontrol)))).oyundurum == 4) {
+		if (((Zamansayac)genelkodlar.GetComponent(typeof(Zamansayac))).sn <= 0.5f || ((Oyunkontrol)genelkodlar.GetComponent(typeof(Oyunkontrol))).oyundurum == 4) {
 		}
 		else {
 			sonsaniye = 1;
